@@ -1,0 +1,12 @@
+
+namespace MELVATIA.Common.Enums
+{
+    public enum ChangeLogStatusTypeEnum
+    {
+        Pending,
+        Included,
+        Approved,
+        Declined,
+        Deleted
+    }
+}

@@ -1,0 +1,18 @@
+
+namespace MELVATIA.Common.Enums
+{
+    public enum ProjectStatusTypeEnum
+    {
+        Requested,
+        New,
+        Estimating,
+        BidSubmitted,
+        BidWon,
+        BidLost,
+        NoBid,
+        Active,
+        Completed,
+        Deleted,
+        OtherBidWon
+    }
+}
