@@ -42,15 +42,13 @@ public static class EnumExtensions
     public static string? GetDescription(this Enum en)
     {
         // No defined-value check here, so an undefined value finds no member and First() throws.
-        object[] memInfo = en.GetType().GetMember(en.ToString()).First().GetCustomAttributes(false);
+        object[] attributes = en.GetType().GetMember(en.ToString()).First().GetCustomAttributes(false);
 
         // The Description attribute takes precedence over Display's description.
-        var result =
-            memInfo.OfType<DescriptionAttribute>().LastOrDefault()?.Description ??
-            memInfo.OfType<DisplayAttribute>().LastOrDefault()?.Description ??
+        return
+            attributes.OfType<DescriptionAttribute>().LastOrDefault()?.Description ??
+            attributes.OfType<DisplayAttribute>().LastOrDefault()?.Description ??
             en.ToString();
-
-        return result;
     }
 
     public static List<T> GetList<T>(this T enumType) where T : struct, IConvertible
