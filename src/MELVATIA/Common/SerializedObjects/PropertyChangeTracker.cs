@@ -14,7 +14,7 @@ namespace MELVATIA.Common.SerializedObjects
             // true when the value is null.
             if (Name == "InactivatedDateTime")
             {
-                Name = "IsActive";
+                Name = StringConstants.IsActive;
                 // Added records have no earlier state and deleted records no later state, so that
                 // side stays null.
                 From = isAdded ? null : originalValue == null;
@@ -22,7 +22,7 @@ namespace MELVATIA.Common.SerializedObjects
             }
             else if (Name == "DeletedDateTime")
             {
-                Name = "IsDeleted";
+                Name = StringConstants.IsDeleted;
                 From = isAdded ? null : originalValue != null;
                 To = isDeleted ? null : currentValue != null;
             }
