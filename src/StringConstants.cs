@@ -10,5 +10,5 @@ public class StringConstants
     public const string NotAvailable = "(N/A)";
     public const string NoData = "No Data";
     public const string NotMapped = "*Not Mapped*";
-    public const string RequiresJPAC = $"Feature disabled.  Requires JPAC Module.";
+    public const string RequiresJPAC = "Feature disabled.  Requires JPAC Module.";
 }
