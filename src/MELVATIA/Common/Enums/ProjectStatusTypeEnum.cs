@@ -1,4 +1,3 @@
-
 namespace MELVATIA.Common.Enums
 {
     public enum ProjectStatusTypeEnum

@@ -1,4 +1,3 @@
-
 namespace MELVATIA.Common.SerializedObjects
 {
     public class ObjectPropertyChangeTracker
